@@ -38,8 +38,8 @@ namespace asoc
         {
             _core = new Core();
             Oscar o = _core.Oscar;
-            _server = "login.messaging.aol.com";
-            _port = 5190;
+            _server = Properties.Settings.Default.Server;
+            _port = Properties.Settings.Default.Port;
             statusSignon.Text = "Status: Signing on..";
             // A null return means the connection failed. Any connections already opened are closed
             // before returning.
@@ -64,14 +64,14 @@ namespace asoc
             // Uses the screen name reported after login rather than the typed text.
             _core.Screenname = o.screenname;
 
-            _core.HandleThread = new System.Threading.Thread(_core.Handle);
-
-            _core.HandleThread.Start();
-
             frmBuddylist blist =  new frmBuddylist(_core, this.editSN.Text, this);
             _core.FrmBList = blist;
             
             blist.Show();
+            // Started once the buddy list is shown, since the first events go to it.
+            _core.HandleThread = new System.Threading.Thread(_core.Handle);
+
+            _core.HandleThread.Start();
             // Hidden, not closed, because closing this form exits the whole application.
             this.Hide();
         }
