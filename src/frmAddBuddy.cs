@@ -21,12 +21,12 @@ namespace asoc
             ushort groupid = _core.Oscar.Groups.First().id;
             ushort buddyid = 0;
             // The new id is one above the highest buddy id in any group; a highest id of 7 gives
-            // 8. If every id is 0, the id stays 0.
+            // 8, and no buddies give 1.
             for (int i = 0; i < _core.Oscar.Groups.Count;i++)
                 for (int j = 0; j < _core.Oscar.Groups[i].buddies.Count; j++)
                     if (_core.Oscar.Groups[i].buddies[j].id > buddyid)
                         buddyid = _core.Oscar.Groups[i].buddies[j].id;
-            if (buddyid != 0) buddyid++;
+            buddyid++;
 
             // The add is sent between an edit start and an edit stop.
             SSI.SSIEditStart(_core.Oscar);

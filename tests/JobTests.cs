@@ -65,14 +65,14 @@ namespace tests
             Oscar bob = LibraryClient("bob", "pb");
             frmBuddylist alice = SignOn("alice", "pa");
             AddBuddy(alice, "bob");
-            WaitFor(() => Lists(alice, "bob"));
+            WaitFor(() => Lists(alice, "bob") && Logged("add-buddy alice: bob id 1"));
             bob.CloseAllConns();
             WaitFor(() => !Lists(alice, "bob"));
             bob = LibraryClient("bob", "pb");
             WaitFor(() => Lists(alice, "bob"));
 
             // Closing the buddy list signs the program off; bob sees alice go.
-            SSI.SSIAddBuddy(bob, "alice", bob.Groups.First().id, 0);
+            SSI.SSIAddBuddy(bob, "alice", bob.Groups.First().id, 1);
             WaitFor(() => (bob.NextEvent() as BuddyOnlineEvent)?.Screenname == "alice");
             alice.Close();
             WaitFor(() => (bob.NextEvent() as BuddyOfflineEvent)?.Screenname == "alice");

@@ -96,7 +96,7 @@ namespace oscar
                     break;
                 case "add-buddy":
                     me.Groups.First(g => g.id == ushort.Parse(f[2])).buddies.Add(new Buddy { id = ushort.Parse(f[3]), name = f[1] });
-                    Console.WriteLine("add-buddy " + me.Name + ": " + f[1]);
+                    Console.WriteLine("add-buddy " + me.Name + ": " + f[1] + " id " + f[3]);
                     if (online)
                         c.Send("online", other.Name);
                     break;
