@@ -46,19 +46,19 @@ namespace asoc
         public void Handle()
         {
             Event e;
-            int say = 0;
+            int passes = 0;
             while (true)
             {
                 
                 e = _o.NextEvent();
-                say++;
+                passes++;
                 // Counts loop passes, not time. Idle passes sleep 10 ms, so 18000 idle passes take
                 // at least about 180 seconds. Busy passes skip the sleep, so keep-alives come
                 // sooner when events are flowing.
-                if (say == 18000)
+                if (passes == 18000)
                 {
                     _o.KeepAliveAll();
-                    say = 0;
+                    passes = 0;
                 }
                 // Sleeps only when the queue is empty, so a backlog of events is drained without
                 // delay.
@@ -67,12 +67,12 @@ namespace asoc
                 switch (e.type)
                 {
                     case event_type.EVENT_BUDDY_ONLINE:
-                        BuddyOnlineEvent beONLINE = (BuddyOnlineEvent)e;
-                        _frmBList.BuddyOnline(beONLINE.Screenname);
+                        BuddyOnlineEvent onlineEvent = (BuddyOnlineEvent)e;
+                        _frmBList.BuddyOnline(onlineEvent.Screenname);
                         break;
                     case event_type.EVENT_BUDDY_OFFLINE:
-                        BuddyOfflineEvent beOFFLINE = (BuddyOfflineEvent)e;
-                        _frmBList.BuddyOffline(beOFFLINE.Screenname);
+                        BuddyOfflineEvent offlineEvent = (BuddyOfflineEvent)e;
+                        _frmBList.BuddyOffline(offlineEvent.Screenname);
                         break;
                     case event_type.EVENT_IM_MSG:
                         IMMsgEvent imEvent = (IMMsgEvent)e;
