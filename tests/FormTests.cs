@@ -18,13 +18,13 @@ using Xunit;
 namespace tests
 {
     // Drives the forms against the server stand-in. Waits pump the test thread's messages.
-    public class JobTests : IDisposable
+    public class FormTests : IDisposable
     {
         private ushort _port = FreePort();
         private List<string> _log = new List<string>();
         private Process _server;
 
-        public JobTests()
+        public FormTests()
         {
             _server = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Oscar).Assembly.Location + "\" " + _port + " alice:pa bob:pb")
             {
